@@ -91,9 +91,8 @@ namespace Dorrinex.App.ReWe.ELRORIODirect
         public void LogHead()
         {
             this.Log("*********************************************************");
-            // "hh" is the 12-hour clock, so morning and afternoon times look the same; the "\n"
-            // adds an empty line after the date.
-            this.Log(string.Format("Beginn Export: {0}\n", DateTime.Now.ToString("dd.MM.yyyy hh:mm")));
+            // The "\n" adds an empty line after the date.
+            this.Log(string.Format("Beginn Export: {0}\n", DateTime.Now.ToString("dd.MM.yyyy HH:mm")));
             this.Log("*********************************************************");
         }
 

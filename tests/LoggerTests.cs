@@ -24,11 +24,12 @@ namespace Dorrinex.App.ReWe.ELRORIODirect.Tests
         {
             DateTime before = DateTime.Now;
             new Logger(this.FileName).LogHead();
+            DateTime after = DateTime.Now;
 
             string[] lines = File.ReadAllLines(this.FileName);
             string stars = "*********************************************************";
             Assert.Equal(new string[] { stars, lines[1], "", stars }, lines);
-            Assert.StartsWith("Beginn Export: " + before.ToString("dd.MM.yyyy "), lines[1]);
+            Assert.Contains(lines[1], new string[] { "Beginn Export: " + before.ToString("dd.MM.yyyy HH:mm"), "Beginn Export: " + after.ToString("dd.MM.yyyy HH:mm") });
         }
     }
 }
