@@ -46,7 +46,7 @@ namespace Dorrinex.App.ReWe.ELRORIODirect
                 {
                     while (!reader.EndOfStream)
                     {
-                        string normalLine = reader.ReadLine();
+                        reader.ReadLine();
                         // The first line is read and discarded, so the values come from the second
                         // line; the loop body always returns, so no further lines are read.
                         string line = reader.ReadLine();
