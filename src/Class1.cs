@@ -56,7 +56,7 @@ namespace Dorrinex.App.ReWe.ELRORIODirect
                             return;
                         }
 
-                        string[] split = line.Split(new char[] { ';' });
+                        string[] split = line.Split(';');
                         // Fields 12 to 14 must exist; with 14 or fewer fields both properties stay
                         // empty.
                         if (split.Length <= 14)
